@@ -21,7 +21,7 @@ namespace AUTH_Synchronize
           {
             subscriberIds.Add(sub.SubscriptionId);
           }
-          client.SyncronizeAllSubscribers(new List<string>());
+          client.SyncronizeAllSubscribers(subscriberIds);
         }
 
       }
